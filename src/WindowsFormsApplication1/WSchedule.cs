@@ -50,7 +50,11 @@ public partial class WSchedule : Form
         private void scheduleToolStripMenuItem_Click(object sender, EventArgs e)
         {
            if (openFileDialogSchedule.ShowDialog() == DialogResult.OK)
-            {
+                LoadSchedule(openFileDialogSchedule.FileName);
+        }
+
+        private void LoadSchedule(string FileName)
+        {
                 try
                 {
                     int numero_de_etapas;
@@ -61,7 +65,7 @@ public partial class WSchedule : Form
                     gestor_proyecto.TimeScale = TimeScale.Day;
                    
                     //Take the informacion from file and assign al jobs and machine to a list
-                    Cargador miCargador = new Cargador(openFileDialogSchedule.FileName);
+                    Cargador miCargador = new Cargador(FileName);
                     miCargador.MensajeWindows = true;
                     //Take number of jobs
 
@@ -146,6 +150,7 @@ public partial class WSchedule : Form
                         diagrama.Init(gestor_proyecto);
 
                         //Vertical  Machine numbers
+                        panelDatosMaquinas.Controls.Clear();
                         for (int i = 0; i < numero_de_maquinas; i++)
                         {
                             //Create the label
@@ -181,7 +186,6 @@ public partial class WSchedule : Form
                     // with the exception text only.
                     MessageBox.Show("Se ha producido un error: " + ex.Message);
                 }
-            }
         }
 
 
