@@ -108,11 +108,12 @@ namespace Braincase.GanttChart
             graphics.FillRectangle(Brushes.WhiteSmoke, 0, 0, Width, rows_top);
             graphics.DrawLine(Pens.Gray, 0, rows_top, Width, rows_top);
             int step = LabelStep();
-            for (int time = 0; time <= LatestEnd(); time += Math.Max(1, step / 5))
+            int latest_end = LatestEnd();
+            for (int time = 0; time <= latest_end; time += Math.Max(1, step / 5))
             {
                 graphics.DrawLine(Pens.Gray, TimeToX(time), rows_top - (time % step == 0 ? 10 : 5), TimeToX(time), rows_top);
             }
-            for (int time = 0; time <= LatestEnd(); time += step)
+            for (int time = 0; time <= latest_end; time += step)
             {
                 float x = TimeToX(time);
                 SizeF label = graphics.MeasureString(time.ToString(), Font);
