@@ -55,6 +55,10 @@ public partial class WSchedule : Form
 
         private void LoadSchedule(string FileName)
         {
+                // The schedule loaded before, put back if this load fails partway.
+                ProjectManager gestor_anterior = gestor_proyecto;
+                Job[] trabajos_anteriores = lista_trabajos;
+                Machine[] maquinas_anteriores = lista_maquinas;
                 try
                 {
                     int numero_de_etapas;
@@ -182,8 +186,12 @@ public partial class WSchedule : Form
                 }
                 catch (Exception ex)
                 {
-                    // Any failure in reading or building the schedule ends up here and is reported
-                    // with the exception text only.
+                    // Any failure in reading or building the schedule ends up here: the schedule
+                    // loaded before is put back, in the chart too, and the exception text is shown.
+                    gestor_proyecto = gestor_anterior;
+                    lista_trabajos = trabajos_anteriores;
+                    lista_maquinas = maquinas_anteriores;
+                    diagrama.Init(gestor_proyecto ?? new ProjectManager());
                     MessageBox.Show("Se ha producido un error: " + ex.Message);
                 }
         }

@@ -65,6 +65,17 @@ namespace WindowsSCHEDULE.Tests
                 Assert.Equal(2, boxes);
                 Assert.False(Ui.Field<ToolStripMenuItem>(form, "saveToolStripMenuItem").Enabled);
             }
+            // A second load that fails partway, on a job with no whole operation, keeps the first.
+            using (WSchedule form = Ui.Open(Ui.Schedule))
+            {
+                ProjectManager loaded = form.gestor_proyecto;
+                Job[] jobs = form.lista_trabajos;
+                Ui.Answering(DialogResult.OK, () => Ui.Call(form, "LoadSchedule", Ui.WriteFile("[JOBS=2]\n[MACHINES=1]\n[SCHEDULE_DATA=0,0,3;0,5]\n")));
+                Assert.Same(loaded, form.gestor_proyecto);
+                Assert.Same(jobs, form.lista_trabajos);
+                Assert.Equal(2, form.lista_maquinas.Length);
+                Assert.Same(loaded, Ui.Field<ProjectManager>(form.diagrama, "project"));
+            }
         }
 
         [Fact]
