@@ -264,10 +264,14 @@ public partial class WSchedule : Form
             if (result == DialogResult.Yes)
             {
                 ProjectManager manager = new ProjectManager();
-                // Only the chart is reset. lista_trabajos, lista_maquinas, gestor_proyecto, the
-                // machine labels and the job grid keep their values.
+                // The chart, the machine labels and the job grid are reset, and Save is turned off
+                // so the cleared schedule is not written. lista_trabajos, lista_maquinas and
+                // gestor_proyecto keep their values.
                 diagrama.Init(manager);
                 diagrama.Invalidate();
+                panelDatosMaquinas.Controls.Clear();
+                dataGridViewJobs.DataSource = null;
+                saveToolStripMenuItem.Enabled = false;
             }
         }
 
