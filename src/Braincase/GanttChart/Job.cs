@@ -5,21 +5,20 @@ using System.Drawing;
 namespace Braincase.GanttChart
 {
     /// <summary>
-    /// A job with its operations, chart color and release date; the backing field name suggests
-    /// milliseconds.
+    /// A job with its operations, chart color and release date.
     /// </summary>
     public class Job
     {
         int id;
         string name;
         Color color;
-        int release_date_ms;
+        int release_date;
         public List<Operation> Operations;
 
         public int idJob { get => id; set => id = value; }
         public string Name { get => name; set => name = value; }
         public Color Color { get => color; set => color = value; }
-        public int ReleaseDate { get => release_date_ms; set => release_date_ms = value; }
+        public int ReleaseDate { get => release_date; set => release_date = value; }
 
         public Job(int _idJob) {
             idJob = _idJob;
