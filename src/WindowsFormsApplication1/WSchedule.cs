@@ -246,7 +246,7 @@ public partial class WSchedule : Form
             }
             // Machine order comes from start time only. Tasks with equal starts end up in whatever
             // order List.Sort leaves them, since that sort is not stable.
-            tareas.Sort(new Comparison<Task>((x, y) => (x.Start.CompareTo(y.Start))));
+            tareas.Sort((x, y) => x.Start.CompareTo(y.Start));
             if (tareas.Count > 1)
             {
                 for (int i = 1; i < tareas.Count; i++)
@@ -263,11 +263,10 @@ public partial class WSchedule : Form
             DialogResult result = MessageBox.Show("This action will clear the current schedule. Are you sure?", "Confirmation", MessageBoxButtons.YesNo);
             if (result == DialogResult.Yes)
             {
-                ProjectManager manager = new ProjectManager();
                 // The chart, the machine labels and the job grid are reset, and Save is turned off
                 // so the cleared schedule is not written. lista_trabajos, lista_maquinas and
                 // gestor_proyecto keep their values.
-                diagrama.Init(manager);
+                diagrama.Init(new ProjectManager());
                 diagrama.Invalidate();
                 panelDatosMaquinas.Controls.Clear();
                 dataGridViewJobs.DataSource = null;
